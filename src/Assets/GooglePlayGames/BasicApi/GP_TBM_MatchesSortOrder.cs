@@ -1,0 +1,5 @@
+public enum GP_TBM_MatchesSortOrder
+{
+    SORT_ORDER_MOST_RECENT_FIRST = 0,
+    SORT_ORDER_SOCIAL_AGGREGATION
+}

@@ -1,0 +1,6 @@
+public enum SA_EditorNotificationType {
+		Message,
+		Achievement,
+		Leaderboards,
+		Error
+}
