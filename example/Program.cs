@@ -3,8 +3,10 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using CnControls;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityStandardAssets.Water;
 
 public static class Program {
 
@@ -14,6 +16,8 @@ public static class Program {
 
 	public static void Run (TextReader input, TextWriter output) {
 		Player.scenes[0] = Menusahnesi;
+		Player.scenes[1] = Yarissahnesi;
+		Player.scenes[2] = Arabasahnesi;
 		Player.Start ();
 		Read (input, output);
 	}
@@ -120,5 +124,71 @@ public static class Program {
 		menu.AddComponent<Menu> ();
 		menu.AddComponent<Wserversor> ();
 		menu.AddComponent<Extipsor> ();
+	}
+
+	// Build index 1: the race, with the STI and its controls.
+	static void Yarissahnesi () {
+		GameObject control = Nesne ("CarControl");
+		EngineRun run = control.AddComponent<EngineRun> ();
+		control.AddComponent<Engine> ();
+		control.AddComponent<Direksiyon> ();
+		control.AddComponent<SoldanDireksiyon> ();
+		Nesne ("STI-Prefab", 0, 0.5f, 0).AddComponent<Rigidbody> ();
+		run.Govede = Nesne ("Govde", 0, 0.5f, 0);
+		run.Burun = Nesne ("burun", 0, 0.5f, 2);
+		run.LF = Nesne ("LF", -1, 0.3f, 1.5f);
+		run.RF = Nesne ("RF", 1, 0.3f, 1.5f);
+		run.LR = Nesne ("LR", -1, 0.3f, -1.5f);
+		run.RR = Nesne ("RR", 1, 0.3f, -1.5f);
+		run.AsphaltRace1lap = new Texture { name = "AsphaltRace1lap" };
+		run.AsphaltRace3lap = new Texture { name = "AsphaltRace3lap" };
+		run.Slalom1 = new Texture { name = "Slalom1" };
+		run.ForestTex = new Texture { name = "ForestTex" };
+		run.NoneText = new Texture { name = "NoneText" };
+		GameObject govdeCol = Nesne ("GovdeCol", 0, 0.5f, 0);
+		govdeCol.AddComponent<GovdeColSc> ();
+		govdeCol.AddComponent<Collider> ();
+		Nesne ("MyCarGho", 0, 0.5f, 0);
+		Nesne ("MyCarGho2", 200, 0.5f, 0).transform.Rotate (Vector3.up, 90);
+		Nesne ("MyCarGho3", 0, 0.5f, 400);
+		for (int i = 1; i <= 4; i++)
+			Nesne ("Checkpoint" + i, 0, 0.5f, 100 * i).AddComponent<Collider> ();
+		foreach (string ad in new[] { "StartBut", "Canvasici", "FGEUD", "FD", "HandBreakButton", "GearUpButton", "GearDownButton", "Tekerler", "OnTekerYon" })
+			Nesne (ad);
+		Nesne ("LFS", -1, 0.3f, 1.5f);
+		Nesne ("RFS", 1, 0.3f, 1.5f);
+		Nesne ("Devirgoster", 100, 50, 0);
+		Nesne ("DevirZero", 60, 50, 0);
+		Nesne ("Hizgoster", 300, 50, 0);
+		Nesne ("HizZero", 260, 50, 0);
+		Nesne ("Camera", 0, 3, -6);
+		Nesne ("Camin", 0, 1.2f, 0.2f);
+		Nesne ("Camout", 0, 3, -6);
+		Nesne ("MyInterstitial").AddComponent<AdMobBannerInterstitial> ();
+		Nesne ("Joystick").AddComponent<SimpleJoystick> ();
+		foreach (string ad in new[] { "KMTx", "VitesTx", "VitesMode", "TimerTXT" })
+			Nesne (ad).AddComponent<Text> ();
+		GameObject water = Nesne ("Water", 0, -1, 0);
+		water.AddComponent<Renderer> ().sharedMaterial = new Material ();
+		water.GetComponent<Renderer> ().sharedMaterial.SetVector ("WaveSpeed", new Vector4 (19, 9, -16, -7));
+		water.GetComponent<Renderer> ().sharedMaterial.SetFloat ("_WaveScale", 0.118f);
+		water.AddComponent<WaterBasic> ();
+		Nesne ("Scene1").AddComponent<Scene1Sc> ();
+	}
+
+	// Build index 2: the simple car.
+	static void Arabasahnesi () {
+		CarcontrolSc car = Nesne ("Car").AddComponent<CarcontrolSc> ();
+		car.Mycar = Nesne ("Mycar", 0, 0.5f, 0);
+		car.Mycar.AddComponent<Rigidbody> ();
+		car.Govede = Nesne ("Govde", 0, 0.5f, 0);
+		car.Burun = Nesne ("Burun", 0, 0.5f, 2);
+		car.LF = Nesne ("LF", -1, 0.3f, 1.5f);
+		car.RF = Nesne ("RF", 1, 0.3f, 1.5f);
+		car.LR = Nesne ("LR", -1, 0.3f, -1.5f);
+		car.RR = Nesne ("RR", 1, 0.3f, -1.5f);
+		Nesne ("Byon");
+		Nesne ("KMTx").AddComponent<Text> ();
+		Nesne ("VitesTx").AddComponent<Text> ();
 	}
 }
