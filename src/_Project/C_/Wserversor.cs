@@ -98,7 +98,7 @@ public class Wserversor : MonoBehaviour {
                 if (GMp == 0)
                 {
 
-                    if (VARIABLE.ToString() != (",") && VARIABLE.GetHashCode() != 10)
+                    if (VARIABLE.ToString() != (",") && VARIABLE != 10)
                         IPn = (IPn + VARIABLE);
 
                     if (VARIABLE.ToString() == (","))
@@ -113,8 +113,13 @@ public class Wserversor : MonoBehaviour {
                 }
                 if (GMp == 5)
                 {
-                    if (VARIABLE.GetHashCode() == 10)
+                    if (VARIABLE == 10)
                     {
+                        if (myRow == Row)
+                        {
+                            M.IPn = IPn;
+                            M.Port = int.Parse(Port1);
+                        }
                         GMp = 0;
                         IPn = string.Empty;
                         Port1 = string.Empty;
