@@ -113,12 +113,10 @@ namespace UnityEngine {
 		}
 	}
 
+	// Nothing is drawn, so the GUI matrix keeps nothing.
 	public struct Matrix4x4 {
-		public Vector3 translation, scale;
-		public Quaternion rotation;
-
 		public static Matrix4x4 TRS (Vector3 pos, Quaternion q, Vector3 s) {
-			return new Matrix4x4 { translation = pos, rotation = q, scale = s };
+			return new Matrix4x4 ();
 		}
 	}
 

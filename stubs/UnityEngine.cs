@@ -291,8 +291,6 @@ namespace UnityEngine {
 	}
 
 	public struct RaycastHit {
-		public Vector3 point;
-		public float distance;
 	}
 
 	// A flat ground at y = 0 stands in for the scene's colliders.
@@ -301,11 +299,7 @@ namespace UnityEngine {
 
 		public static bool Raycast (Ray ray, out RaycastHit hitInfo, float maxDistance) {
 			hitInfo = new RaycastHit ();
-			if (ray.direction.y >= 0 || ray.origin.y < 0)
-				return false;
-			hitInfo.distance = ray.origin.y / -ray.direction.y;
-			hitInfo.point = ray.origin + ray.direction * hitInfo.distance;
-			return hitInfo.distance <= maxDistance;
+			return ray.direction.y < 0 && ray.origin.y >= 0 && ray.origin.y / -ray.direction.y <= maxDistance;
 		}
 	}
 
