@@ -169,9 +169,9 @@ public static class Program {
 		foreach (string ad in new[] { "KMTx", "VitesTx", "VitesMode", "TimerTXT" })
 			Nesne (ad).AddComponent<Text> ();
 		GameObject water = Nesne ("Water", 0, -1, 0);
-		water.AddComponent<Renderer> ().sharedMaterial = new Material ();
-		water.GetComponent<Renderer> ().sharedMaterial.SetVector ("WaveSpeed", new Vector4 (19, 9, -16, -7));
-		water.GetComponent<Renderer> ().sharedMaterial.SetFloat ("_WaveScale", 0.118f);
+		Material waterMaterial = water.AddComponent<Renderer> ().sharedMaterial = new Material ();
+		waterMaterial.SetVector ("WaveSpeed", new Vector4 (19, 9, -16, -7));
+		waterMaterial.SetFloat ("_WaveScale", 0.118f);
 		water.AddComponent<WaterBasic> ();
 		Nesne ("Scene1").AddComponent<Scene1Sc> ();
 	}
