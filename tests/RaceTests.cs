@@ -131,6 +131,20 @@ public class RaceTests {
 	}
 
 	[Fact]
+	public void TheThreeLapRaceCountsDownWithinTheSecondAndThirdLaps () {
+		const string Kalan = "trigger GovdeCol Checkpoint2\ntrigger GovdeCol Checkpoint3\ntrigger GovdeCol Checkpoint4\n";
+		Oyna (Yaris + "click MENU\nframes 1\nclick Start 2\nframes 2\nsend CarControl StartButsc\nframes 400\ntrigger GovdeCol Checkpoint1\n" + Kalan);
+		foreach (string[] tur in new[] { new[] { "Lap 2/3 : 719", "Lap 2/3 : 717" }, new[] { "Lap 3/3 : 717", "Lap 3/3 : 715" } }) {
+			Devam ("trigger GovdeCol Checkpoint1\nframes 1\n");
+			Assert.Equal (tur[0], Yazi ("TimerTXT"));
+			Devam ("frames 100\n");
+			Assert.Equal (tur[1], Yazi ("TimerTXT"));
+			Devam (Kalan + "frames 1\n");
+		}
+		Assert.StartsWith ("FINISH", Yazi ("TimerTXT"));
+	}
+
+	[Fact]
 	public void RunningOutOfTimeIsGameOver () {
 		Oyna (Yaris + "set CarControl EngineRun ZamanSayaci 239.9\nframes 4\n");
 		Assert.StartsWith ("Lap", Yazi ("TimerTXT"));

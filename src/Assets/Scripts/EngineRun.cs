@@ -595,9 +595,9 @@ public class EngineRun : MonoBehaviour {
 					if (GameNo == 0) {ThisText.text = "Lap 1/1 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 					if (GameNo == 1&&(chktx.chkp < 4)) {ThisText.text = "Lap 1/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 					if (GameNo == 1&&(chktx.chkp == 4)) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp > 4)&&TotalChkp<8) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(chktx.chkp > 4)&&chktx.chkp<8) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 					if (GameNo == 1&&(chktx.chkp == 8)) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp > 8)&&TotalChkp<12) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(chktx.chkp > 8)&&chktx.chkp<12) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 					if (GameNo == 1&&(chktx.chkp == 12)) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 					if (GameNo > 1) {ThisText.text = "Lap 1/1 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 				}
