@@ -166,8 +166,8 @@ public class EngineRun : MonoBehaviour {
 			GameObject FD = GameObject.Find ("FD");
 			FD.transform.position = new Vector3 (Screen.width - 250, FD.transform.position.y, FD.transform.position.z);
 		
-			FGEUD = GameObject.Find ("Joystick");
-			FGEUD.transform.position = new Vector3 (1, FGEUD.transform.position.y, FGEUD.transform.position.z);
+			GameObject Joystick = GameObject.Find ("Joystick");
+			Joystick.transform.position = new Vector3 (1, Joystick.transform.position.y, Joystick.transform.position.z);
 
 
 		}
@@ -177,14 +177,13 @@ public class EngineRun : MonoBehaviour {
 			GameObject FD = GameObject.Find ("FD");
 			FD.transform.position = new Vector3 (-40, FD.transform.position.y, FD.transform.position.z);
 
-			FGEUD = GameObject.Find ("Joystick");
-			FGEUD.transform.position = new Vector3 (Screen.width-625, FGEUD.transform.position.y, FGEUD.transform.position.z);
+			GameObject Joystick = GameObject.Find ("Joystick");
+			Joystick.transform.position = new Vector3 (Screen.width-625, Joystick.transform.position.y, Joystick.transform.position.z);
 
 
 		}
 		if (!EngineDataLoad) {
-			GameObject go = GameObject.Find ("STI-Prefab"); 
-			MyCar = go;
+			MyCar = GameObject.Find ("STI-Prefab");
 			Engine enge = GetComponent<Engine> ();
 				if (enge.Loading) {
 					
@@ -198,8 +197,7 @@ public class EngineRun : MonoBehaviour {
 		}
 		if (EngineDataLoad) {
 			float Havada_Old = Havada;
-			GameObject go = GameObject.Find ("STI-Prefab"); 
-			MyCar = go;
+			MyCar = GameObject.Find ("STI-Prefab");
 			RaycastHit hit;
 			Ray MyCarShadow = new Ray (MyCar.transform.position, -MyCar.transform.up);
 			if (Physics.Raycast (MyCarShadow, out hit, 2)) {
@@ -228,15 +226,11 @@ public class EngineRun : MonoBehaviour {
 			}
 			if (Havadachg == 1) {
 				if (Havada == 1) { 
-					GameObject FGEUD = GameObject.Find ("Joystick");
-					GameObject FG = GameObject.Find ("FGEUD");
-					GameObject Handbreak = GameObject.Find ("HandBreakButton");
-					FGEUD.transform.position = new Vector3 (FGEUD.transform.position.x, 1000, FGEUD.transform.position.z);
+					GameObject Joystick = GameObject.Find ("Joystick");
+					Joystick.transform.position = new Vector3 (Joystick.transform.position.x, 1000, Joystick.transform.position.z);
 				} else {
-					GameObject FGEUD = GameObject.Find ("Joystick");
-					GameObject FG = GameObject.Find ("FGEUD");
-					GameObject Handbreak = GameObject.Find ("HandBreakButton");
-					FGEUD.transform.position = new Vector3 (FGEUD.transform.position.x, 0, FGEUD.transform.position.z);
+					GameObject Joystick = GameObject.Find ("Joystick");
+					Joystick.transform.position = new Vector3 (Joystick.transform.position.x, 0, Joystick.transform.position.z);
 				}
 				Havadachg = 0;
 			}
@@ -318,7 +312,7 @@ public class EngineRun : MonoBehaviour {
 						if (Gaz < 10) {
 							Gaz = 10;
 						}
-					}//KOd 7
+					}
 					if (Manuelvites == 1 && Vites == -1 && Gaz < 30) {
 						Gaz -= VitesRatio * 0.1f * CcEngine;
 					}
@@ -372,13 +366,13 @@ public class EngineRun : MonoBehaviour {
 						}
 					}
 						
-				}//KOd 8
+				}
 				//Fren
 				if (ifg == -5) {
 					if (Manuelvites == 1 && Vites == 0) {
 						Hiz = Hiz / 1.5f;
 						Gaz = Gaz / 1.1f;
-					}//KOd 8
+					}
 					if (Manuelvites == 0 && Vites == -1 && Gaz < 80) {
 						Gaz -= VitesRatio * 0.1f * CcEngine;
 					}
@@ -396,7 +390,7 @@ public class EngineRun : MonoBehaviour {
 						if (Gaz*CcEngine/(VitesRatio/1f) < 0) {Gaz=0;Hiz=0;}
 					}
 
-				}//KOd 9
+				}
 			}//Hava
 			if (ifg == 2) {
 				Hiz = Hiz/1.001f;
@@ -437,7 +431,6 @@ public class EngineRun : MonoBehaviour {
 			} else {VitesText.text = (Vites+"");}
 			//devir gösterge
 			GameObject Devir = GameObject.Find ("Devirgoster");
-			GameObject MainCam = GameObject.Find ("Camera");
 			GameObject DevZero = GameObject.Find ("DevirZero"); Devir.transform.LookAt (DevZero.transform.position);
 			Devir.transform.RotateAroundLocal (-Vector3.forward,1+(Gaz/20f));
 			GameObject KM = GameObject.Find ("Hizgoster");
@@ -472,8 +465,8 @@ public class EngineRun : MonoBehaviour {
 				}
 			}
 			//Gaz Decrease with slope end
-			GameObject FGK = GameObject.Find ("Tekerler");
-			Govede.transform.rotation = FGK.transform.rotation;
+			GameObject Tekerler = GameObject.Find ("Tekerler");
+			Govede.transform.rotation = Tekerler.transform.rotation;
 			Govede.transform.Rotate (Vector3.left, ((70 - Gaz) * egim * 5 / 42.5f));
 			//Tekerlerin dönüşü
 			LFrot = Hiz * 2;RFrot = Hiz * 2;LRrot = Hiz * 2;RRrot = Hiz * 2;
@@ -507,26 +500,26 @@ public class EngineRun : MonoBehaviour {
 			}
 			if (Input.GetKeyUp ("up")) {
 				Gazkes ();
-			}//KOd 1
+			}
 			if (Input.GetKeyDown ("down")) {
 				Fren ();
-			}//KOd 2
+			}
 			if (Input.GetKeyUp ("down")) {
 				Gazkes ();
-			}//KOd 3
+			}
 			if (Input.GetKeyDown ("a")) {
 				GearUp ();
-			}//KOd 4
+			}
 			if (Input.GetKeyDown ("z")) {
 				GearDown ();
-			}//KOd 5
+			}
 			if (Input.GetKeyDown ("space")) {
 				Handbreak = 1;
-			}//KOd 5
+			}
 			if (Input.GetKeyUp ("space")) {
 				Handbreak = 0;
 			}
-		} //KOd 6
+		}
 	}//Arac Bitis
 
 	/// <summary>
@@ -561,15 +554,15 @@ public class EngineRun : MonoBehaviour {
 	/// </summary>
 	public void DurumlariKontrolEt() {
 
-		GameObject FG=GameObject.Find ("GovdeCol");
-		GovdeColSc FGSc = FG.GetComponent<GovdeColSc> ();
-		if (FGSc.chkp == -1000) { 
+		GameObject GovdeColgo=GameObject.Find ("GovdeCol");
+		GovdeColSc Kontrol = GovdeColgo.GetComponent<GovdeColSc> ();
+		if (Kontrol.chkp == -1000) { 
 			GameObject Timetx = GameObject.Find ("TimerTXT");
 			UnityEngine.UI.Text ThisText = Timetx.GetComponent<UnityEngine.UI.Text>();
 			ThisText.text = "GAME OVER...";
 			Time.timeScale = 0f; 
 		}
-		if (FGSc.chkp == 100) {
+		if (Kontrol.chkp == 100) {
 			GameObject Timetx = GameObject.Find ("TimerTXT");
 			UnityEngine.UI.Text ThisText = Timetx.GetComponent<UnityEngine.UI.Text>();
 			ThisText.text = "FINISH  Time:"+Mathf.RoundToInt(ZamanSayaci);
@@ -582,23 +575,21 @@ public class EngineRun : MonoBehaviour {
 			ThisText.text = "GAME OVER...";
 			Time.timeScale = 0f; 
 		} else {
-			if(FGSc.chkp<100&&FGSc.chkp>-1){
+			if(Kontrol.chkp<100&&Kontrol.chkp>-1){
 				GameObject Timetx = GameObject.Find ("TimerTXT");
 				UnityEngine.UI.Text ThisText = Timetx.GetComponent<UnityEngine.UI.Text>();
 				ZamanSayaci += Time.deltaTime;
 				if (ZamanSayaci < 0) {
 					ThisText.text = "Ready : "+Mathf.RoundToInt(-1*(ZamanSayaci));
 				} else {
-					GameObject chktextGo = GameObject.Find ("GovdeCol");
-					GovdeColSc chktx = chktextGo.GetComponent<GovdeColSc> ();
 					//GameNo 0 = Asphalt 1 circle 1 round 2 slalom 3 forest
 					if (GameNo == 0) {ThisText.text = "Lap 1/1 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp < 4)) {ThisText.text = "Lap 1/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp == 4)) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp > 4)&&chktx.chkp<8) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp == 8)) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp > 8)&&chktx.chkp<12) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
-					if (GameNo == 1&&(chktx.chkp == 12)) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(Kontrol.chkp < 4)) {ThisText.text = "Lap 1/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(Kontrol.chkp == 4)) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(Kontrol.chkp > 4)&&Kontrol.chkp<8) {ThisText.text = "Lap 2/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(Kontrol.chkp == 8)) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(Kontrol.chkp > 8)&&Kontrol.chkp<12) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
+					if (GameNo == 1&&(Kontrol.chkp == 12)) {ThisText.text = "Lap 3/3 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 					if (GameNo > 1) {ThisText.text = "Lap 1/1 : "+Mathf.RoundToInt(ZamanSonu-ZamanSayaci);}
 				}
 			}
