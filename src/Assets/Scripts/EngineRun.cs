@@ -478,8 +478,8 @@ public class EngineRun : MonoBehaviour {
 	/// Mkeyuy all of the keycodes and oparations will be relocated
 	/// </summary>
 	public void Mkeyuy () { 
-			GameObject MyCarGode = GameObject.Find ("CarControl");
-			Direksiyon Direk = MyCarGode.GetComponent<Direksiyon>();
+			GameObject CarControl = GameObject.Find ("CarControl");
+			Direksiyon Direk = CarControl.GetComponent<Direksiyon>();
 		if (Havada != 1) {
 			//Direksiyon
 			if (Input.GetKeyDown ("left")) {
@@ -699,12 +699,12 @@ public class EngineRun : MonoBehaviour {
 	/// Toggles manual and automatic gears
 	/// </summary>
 	public void Sagdansoldan () {
-		GameObject MyCarGode = GameObject.Find ("CarControl");
-		EngineRun Direk = MyCarGode.GetComponent<EngineRun> ();
-		if (Direk.Manuelvites == 0) {
-			Direk.Manuelvites = 1;
+		GameObject CarControl = GameObject.Find ("CarControl");
+		EngineRun engrun = CarControl.GetComponent<EngineRun> ();
+		if (engrun.Manuelvites == 0) {
+			engrun.Manuelvites = 1;
 		} else {
-			Direk.Manuelvites = 0;
+			engrun.Manuelvites = 0;
 		}
 	}//Sagdansoldan
 	/// <summary>

@@ -6,9 +6,9 @@ public class GovdeColSc : MonoBehaviour {
 
 	void OnTriggerEnter (Collider other) {
 		chkp++;
-		GameObject MyCarGode = GameObject.Find ("CarControl");
-		EngineRun Direk = MyCarGode.GetComponent<EngineRun> ();
-		if (chkp >= Direk.TotalChkp) {
+		GameObject CarControl = GameObject.Find ("CarControl");
+		EngineRun engrun = CarControl.GetComponent<EngineRun> ();
+		if (chkp >= engrun.TotalChkp) {
 			chkp = 100;
 		}
 	}

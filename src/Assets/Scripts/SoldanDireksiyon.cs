@@ -9,12 +9,12 @@ public class SoldanDireksiyon : MonoBehaviour {
 	
 	}
 	public void  Sagdan () {
-		GameObject MyCarGode = GameObject.Find ("CarControl");
-		EngineRun Direk = MyCarGode.GetComponent<EngineRun> ();
-		if (Direk.DireksiyonSagda == 0) {
-			Direk.DireksiyonSagda = 1;
+		GameObject CarControl = GameObject.Find ("CarControl");
+		EngineRun engrun = CarControl.GetComponent<EngineRun> ();
+		if (engrun.DireksiyonSagda == 0) {
+			engrun.DireksiyonSagda = 1;
 		} else {
-			Direk.DireksiyonSagda = 0;
+			engrun.DireksiyonSagda = 0;
 		}
 	}
 }
