@@ -18,14 +18,14 @@ public class Direksiyon : MonoBehaviour
     // Update is called once per frame
     private void Update()
     {
-        var jouswheel = GameObject.Find("Joystick").GetComponent<SimpleJoystick>();
+        var joystick = GameObject.Find("Joystick").GetComponent<SimpleJoystick>();
 
         var car = GameObject.Find("STI-Prefab");
 
         var control = GameObject.Find("CarControl");
         var engrun = control.GetComponent<EngineRun>();
 
-        if (Keycommand == 0) dirx = jouswheel.joyx;
+        if (Keycommand == 0) dirx = joystick.joyx;
 
         if (Keycommand == 1)
         {
@@ -51,7 +51,6 @@ public class Direksiyon : MonoBehaviour
 
             if (engrun.Handbreak == 1)
             {
-                var rb = car.GetComponent<Rigidbody>();
                 if (engrun.Hiz < 0f) car.transform.Rotate(Vector3.up, bolen * 2);
 
                 if (engrun.Hiz > 0f) car.transform.Rotate(-Vector3.up, bolen * 2);

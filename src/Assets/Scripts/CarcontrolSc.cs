@@ -32,27 +32,26 @@ public class CarcontrolSc : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        Rigidbody I = Mycar.GetComponent<Rigidbody>();
         Mycar.transform.Translate(Vector3.forward * Trot / 200);
       GameObject Byon= GameObject.Find("Byon");
       Byon.transform.position = Burun.transform.position;
-      float r= 0;
+      float egim= 0;
         if (Gaz==1)
         {
-          r=OnEgim/100;
+          egim=OnEgim/100;
             
         }
         if (Gaz < -1)
         {
-            r = -(OnEgim / 100);
+            egim = -(OnEgim / 100);
 
         }
         if (Gaz == -1)
         {
-            r = -(OnEgim / 100);
+            egim = -(OnEgim / 100);
 
         }
-        Govede.transform.LookAt(Byon.transform.position+Vector3.up*r);
+        Govede.transform.LookAt(Byon.transform.position+Vector3.up*egim);
 
       
         if (Gaz==0)
@@ -247,12 +246,12 @@ public class CarcontrolSc : MonoBehaviour {
                 OnEgim = 0;
             }
             GameObject KMTX = GameObject.Find("KMTx");
-            Text K =KMTX.GetComponent<Text>();
-            K.text = Trot.ToString();
+            Text KMText =KMTX.GetComponent<Text>();
+            KMText.text = Trot.ToString();
 
             GameObject VT = GameObject.Find("VitesTx");
-            Text MT = VT.GetComponent<Text>();
-            MT.text = Vites.ToString();
+            Text VitesText = VT.GetComponent<Text>();
+            VitesText.text = Vites.ToString();
 	}
 
 public void Gazver()
