@@ -18,12 +18,12 @@ public class Wserversor : MonoBehaviour {
    public void WServerSorcam()
    {
        Menu M = this.gameObject.GetComponent<Menu>();
-       string Mymynethere = "http://gameserver.example/tr/servip.htm";
+       string ServerListUrl = "http://gameserver.example/tr/servip.htm";
        if (M.Faz>400)
        {
-           Mymynethere = "127.0.0.1/tr/servip.htm";
+           ServerListUrl = "127.0.0.1/tr/servip.htm";
        }
-       WWW www = new WWW(Mymynethere);
+       WWW www = new WWW(ServerListUrl);
    
      
      
@@ -40,32 +40,26 @@ public class Wserversor : MonoBehaviour {
             Menu M = this.gameObject.GetComponent<Menu>();
             GUI.enabled = true;
 
-            string WWWorg;
-            WWWorg = www.data;
-            int myRow;
-            myRow = 1;
-            int GMp;
-            GMp = 0;
+            string WWWorg = www.data;
+            int myRow = 1;
+            int GMp = 0;
 
             string IPn = string.Empty;
             string Port1 = string.Empty;
             string Fazeks = string.Empty;
             string PlayerCounts = string.Empty;
-            myRow = 1;
 
-            char VARIABLE;
-            foreach (char VARIABLE_loopVariable in WWWorg)
+            foreach (char harf in WWWorg)
             {
-                VARIABLE = VARIABLE_loopVariable;
 
                 if (GMp == 3)
                 {
 
 
-                    if (VARIABLE.ToString() != (" "))
-                        PlayerCounts = (PlayerCounts + VARIABLE);
+                    if (harf != ' ')
+                        PlayerCounts += harf;
 
-                    if (VARIABLE.ToString() == (" "))
+                    if (harf == ' ')
                         GMp = 4;
 
 
@@ -75,10 +69,10 @@ public class Wserversor : MonoBehaviour {
                 {
 
 
-                    if (VARIABLE.ToString() != (","))
-                        Fazeks = (Fazeks + VARIABLE);
+                    if (harf != ',')
+                        Fazeks += harf;
 
-                    if (VARIABLE.ToString() == (","))
+                    if (harf == ',')
                         GMp = 3;
 
 
@@ -87,10 +81,10 @@ public class Wserversor : MonoBehaviour {
                 {
 
 
-                    if (VARIABLE.ToString() != (","))
-                        Port1 = (Port1 + VARIABLE);
+                    if (harf != ',')
+                        Port1 += harf;
 
-                    if (VARIABLE.ToString() == (","))
+                    if (harf == ',')
                         GMp = 2;
 
 
@@ -98,10 +92,10 @@ public class Wserversor : MonoBehaviour {
                 if (GMp == 0)
                 {
 
-                    if (VARIABLE.ToString() != (",") && VARIABLE != 10)
-                        IPn = (IPn + VARIABLE);
+                    if (harf != ',' && harf != '\n')
+                        IPn += harf;
 
-                    if (VARIABLE.ToString() == (","))
+                    if (harf == ',')
                         GMp = 1;
 
 
@@ -113,7 +107,7 @@ public class Wserversor : MonoBehaviour {
                 }
                 if (GMp == 5)
                 {
-                    if (VARIABLE == 10)
+                    if (harf == '\n')
                     {
                         if (myRow == Row)
                         {
