@@ -42,10 +42,8 @@ public class Menuscene : MonoBehaviour
          if (RekGoster==0)
          {
              
-         GameObject Reklam;
-         Reklam = GameObject.Find("MyInterstitial");
-         AdMobBannerInterstitial adb;
-         adb = Reklam.GetComponent<AdMobBannerInterstitial>();
+         GameObject Reklam = GameObject.Find("MyInterstitial");
+         AdMobBannerInterstitial adb = Reklam.GetComponent<AdMobBannerInterstitial>();
          adb.ShowBanner();
          RekGoster = 1;
          }
@@ -92,19 +90,19 @@ public class Menuscene : MonoBehaviour
    
         NameTXT = GUI.TextField(new Rect(80, 170, 230, 40), NameTXT, 10);
         
-        int yetiNewS=0;
+        int harfSay=0;
         string NewN = string.Empty;
-       foreach (char VARIABLE in NameTXT) 
+       foreach (char harf in NameTXT) 
         {
 
-            if (VARIABLE.ToString() != " ")
+            if (harf != ' ')
             {
-                yetiNewS++;
-                NewN += VARIABLE;
+                harfSay++;
+                NewN += harf;
             }
         }
         NameTXT = NewN;
-        if (yetiNewS > 2)
+        if (harfSay > 2)
         {
   
 
@@ -117,10 +115,10 @@ public class Menuscene : MonoBehaviour
 
         }
         string PlayerNameN = PlayerPrefs.GetString("Myname");
-        int yetiN = 0;
-        foreach (char VARIABLE in PlayerNameN)
+        int kayitliHarfSay = 0;
+        foreach (char harf in PlayerNameN)
         {
-            yetiN++;
+            kayitliHarfSay++;
         }
         
         GUI.skin.textField.fontSize = 24;
@@ -167,7 +165,7 @@ public class Menuscene : MonoBehaviour
 
             
         }
-        if (yetiN > 2)
+        if (kayitliHarfSay > 2)
         {
 
             
@@ -175,9 +173,8 @@ public class Menuscene : MonoBehaviour
             {
                 GUI.skin.button.hover.textColor=Color.white;
                 GUI.color=Color.black;
-                GameObject Vidio;
-                Vidio = GameObject.Find("TimeImg");
-                Vidio.transform.localScale = new Vector3(2, 2, 1);
+                GameObject TimeImg = GameObject.Find("TimeImg");
+                TimeImg.transform.localScale = new Vector3(2, 2, 1);
                 SceneManager.LoadScene(1);
                 SceneManager.UnloadScene(0);
                 

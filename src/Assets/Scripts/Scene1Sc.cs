@@ -13,10 +13,8 @@ public class Scene1Sc : MonoBehaviour {
 	void Update () {
         if (RekGoster == 0)
         {
-            GameObject Reklam;
-            Reklam = GameObject.Find("MyInterstitial");
-            AdMobBannerInterstitial adb;
-            adb = Reklam.GetComponent<AdMobBannerInterstitial>();
+            GameObject Reklam = GameObject.Find("MyInterstitial");
+            AdMobBannerInterstitial adb = Reklam.GetComponent<AdMobBannerInterstitial>();
             adb.ShowBanner();
             RekGoster = 1;
         }
