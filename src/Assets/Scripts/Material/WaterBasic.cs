@@ -1,26 +1,28 @@
+using UnityEngine;
+
 namespace UnityStandardAssets.Water
 {
-    [UnityEngine.ExecuteInEditMode]
-    public class WaterBasic : UnityEngine.MonoBehaviour
+    [ExecuteInEditMode]
+    public class WaterBasic : MonoBehaviour
     {
         private void Update()
         {
-            if (!GetComponent<UnityEngine.Renderer>()) return;
+            if (!GetComponent<Renderer>()) return;
 
-            UnityEngine.Material mat = GetComponent<UnityEngine.Renderer>().sharedMaterial;
+            Material mat = GetComponent<Renderer>().sharedMaterial;
             if (!mat) return;
 
-            UnityEngine.Vector4 waveSpeed = mat.GetVector("WaveSpeed");
+            Vector4 waveSpeed = mat.GetVector("WaveSpeed");
             float waveScale = mat.GetFloat("_WaveScale");
 
-            float t = (UnityEngine.Time.time / 20.0f);
+            float t = (Time.time / 20.0f);
             // main wind / waves
-            UnityEngine.Vector4 offset4 = waveSpeed * (t*waveScale);
-            UnityEngine.Vector4 offsetClamped = new UnityEngine.Vector4(
-                UnityEngine.Mathf.Repeat(offset4.x, 1.0f),
-                UnityEngine.Mathf.Repeat(offset4.y, 1.0f),
-                UnityEngine.Mathf.Repeat(offset4.z, 1.0f),
-                UnityEngine.Mathf.Repeat(offset4.w, 1.0f));
+            Vector4 offset4 = waveSpeed * (t*waveScale);
+            Vector4 offsetClamped = new Vector4(
+                Mathf.Repeat(offset4.x, 1.0f),
+                Mathf.Repeat(offset4.y, 1.0f),
+                Mathf.Repeat(offset4.z, 1.0f),
+                Mathf.Repeat(offset4.w, 1.0f));
             mat.SetVector("_WaveOffset", offsetClamped);
         }
     }
